@@ -1,0 +1,36 @@
+using UnityEngine;
+
+/// <summary>
+/// Level 14 chicken. It plays death once when startMoving becomes 22, the same value that starts
+/// goat141Mov running.
+/// </summary>
+public class chvck141 : MonoBehaviour {
+	
+	private int level2;
+	private int check;
+	
+	// Use this for initialization
+	void Start () {
+		check=1;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		level2 = PlayerPrefs.GetInt("level2");
+		if(level2!=14)
+		{
+			Destroy(gameObject);
+		}
+		
+		if(AS_BulletHiter.startMoving==22)
+		{
+			// The guard makes the death run only once per object.
+			if(check==1)
+			{
+				check=2;
+				animation.Play("death",PlayMode.StopAll);
+				Destroy(gameObject,1.5f);
+			}
+		}
+	}
+}
