@@ -84,8 +84,7 @@ public class Timer : MonoBehaviour
 		}
 		else if(level2==4)
 		{
-			DialogText.text = "Shoot 4 animals to clear the level.";
-			// The text asks for 4 animals, but both the win check and the counter use 6.
+			DialogText.text = "Shoot 6 animals to clear the level.";
 			timeLeft = 75f; animals = 6;
 		}
 		
