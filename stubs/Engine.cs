@@ -48,7 +48,7 @@ namespace UnityEngine
 				behaviour.started = true;
 				Call(behaviour, "Start");
 			}
-			foreach (MonoBehaviour behaviour in live)
+			foreach (MonoBehaviour behaviour in live.Where(b => b.enabled))
 				Call(behaviour, "Update");
 			for (Pending due; (due = invokes.Where(i => i.due <= clock).OrderBy(i => i.due).FirstOrDefault()) != null; )
 			{
