@@ -19,6 +19,7 @@ public static class Program
 			string command = words.FirstOrDefault(), name = words.ElementAtOrDefault(1);
 			GameObject target = Find(name);
 			Timer hud = Find("HUD")?.GetComponent<Timer>();
+			GameObject player = Find("Player");
 			if ((command == "shoot" || command == "touch") && target == null)
 			{
 				Console.WriteLine("no " + name + " in the scene");
@@ -44,9 +45,8 @@ public static class Program
 				target.GetComponent<AS_BulletHiter>().OnHit();
 				Step();
 			}
-			else if (command == "touch" && Find("Player") != null)
+			else if (command == "touch" && player != null)
 			{
-				GameObject player = Find("Player");
 				target.SendMessage("OnTriggerEnter", player.GetComponent<Collider>());
 				player.SendMessage("OnTriggerEnter", target.GetComponent<Collider>());
 				Step();
