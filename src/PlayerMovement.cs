@@ -298,13 +298,13 @@ public class PlayerMovement : MonoBehaviour {
 		
 		}
 		/// <summary>
-		/// Each call takes deltaTime times 4 from the fill; at 60 fps that is about 0.067.
+		/// Each call, once a second, takes 4/60 (about 0.067) from the fill.
 		/// </summary>
 		void decreaseHealth()
 		{
 				
 
-					progress.fillAmount -= Time.deltaTime*4;
+					progress.fillAmount -= 4f/60;
 					// Unity clamps fillAmount to 0..1, so the bar reaches exactly 0 and this test
 					// can pass.
 					if(progress.fillAmount ==0)
@@ -318,7 +318,7 @@ public class PlayerMovement : MonoBehaviour {
 		void decreaseHealth2()
 		{
 			
-					progress.fillAmount -= Time.deltaTime*4;
+					progress.fillAmount -= 4f/60;
 					if(progress.fillAmount ==0)
 					{
 					failed =1;
@@ -329,7 +329,7 @@ public class PlayerMovement : MonoBehaviour {
 		void decreaseHealth3()
 		{
 			
-					progress.fillAmount -= Time.deltaTime*4;
+					progress.fillAmount -= 4f/60;
 					if(progress.fillAmount ==0)
 					{
 					failed =1;

@@ -49,7 +49,7 @@ public class Timer : MonoBehaviour
 		Time.timeScale = 1;
 		
 		// The intro dialog appears first, and 1.5 seconds later DialogShown freezes time until
-		// tapToPlay sets timeScale back to 1.
+		// tapToPlay sets timeScale back to 1. A tap before then cancels DialogShown.
 		Invoke("DialogShown", 1.5f);
 		shootBtns = false;
 		
@@ -374,6 +374,7 @@ public class Timer : MonoBehaviour
 				}
 				else timeEnd=true;
 			}
+			else timeEnd=true;
 		}
 		// This reads the count written by other scripts. The checks above use last frame's value,
 		// so a kill made this frame is judged one frame later.
@@ -389,8 +390,8 @@ public class Timer : MonoBehaviour
 		  if(gift==2)
 		  {
 		  	// This runs every frame while the goal is met, so en is scheduled many times during
-		  	// the 3-second delay. Each call raises level2 again. Because the first call changes
-		  	// level2, later frames here match a different level's branch.
+		  	// the 3-second delay; the first call cancels the rest. Because it changes level2,
+		  	// later frames here match a different level's branch.
 		  	Invoke("en",3f);
 		  }
         }
@@ -557,6 +558,7 @@ public class Timer : MonoBehaviour
 	
 	public void en()
 	{
+		CancelInvoke("en");
 		// Advancing the stored level here means the "Next" button only needs to reload scene 2.
 		level2 = level2 + 1;
 		PlayerPrefs.SetInt("level2",level2);
@@ -675,6 +677,7 @@ public class Timer : MonoBehaviour
 	public void tapToPlay()
 	{
 		Time.timeScale = 1;
+		CancelInvoke("DialogShown");
 		moveOutDialog(activateMoveOut);
 		shootBtns = true;
 		bars.SetActive(true);

@@ -45,11 +45,9 @@ public class chick172mov : MonoBehaviour {
 					
 				}
 
-				// check never changes here, so this branch runs on every frame while the value is
-				// 41.
 				if(AS_BulletHiter.die ==41 && check==1)
 				{
-				
+				check =2;
 				GetComponent<SWS.splineMove>().Stop();
 				animation.Play("death");
 				animation.Stop("run");

@@ -108,6 +108,13 @@ public class GameTests
 		Assert.True(timer.bars.active && timer.radar.active);
 		Click("pause");
 		Assert.Equal("paused", Screen);
+
+		// A tap before the dialog's 1.5 s leaves time running after them.
+		timer = Play(1);
+		Wait(1);
+		timer.tapToPlay();
+		Wait(1);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]
@@ -157,6 +164,14 @@ public class GameTests
 		Click("next");
 		Assert.Equal(2, Engine.load);
 		Assert.Equal("Shoot 3 animals to clear the level.", Load().DialogText.text);
+
+		// The goal stays met for two frames, then one long frame passes the delay: one level up.
+		PlayPastIntro(1);
+		Shoot("stag1");
+		Shoot("stag2");
+		Engine.Frame(1f / 60);
+		Engine.Frame(3);
+		Assert.Equal(2, PlayerPrefs.GetInt("level2"));
 	}
 
 	[Fact]
@@ -184,6 +199,13 @@ public class GameTests
 		Wait(15.5f);
 		Assert.Equal(0, Health);
 		Assert.Equal("blackDialog+gameOver", Screen);
+
+		// At 10 frames a second the drain is the same.
+		PlayPastIntro(10);
+		Touch("wolf101");
+		for (int frame = 0; frame < 10; frame++)
+			Engine.Frame(0.1f);
+		Assert.Equal(1 - 4f / 60, Health, 3);
 	}
 
 	[Fact]
@@ -266,10 +288,15 @@ public class GameTests
 	}
 
 	[Fact]
-	public void AnUnsetLevelLeavesNoAnimalOfALevel()
+	public void AnUnsetLevelLeavesNoAnimalOfALevelAndEndsTheGame()
 	{
 		PlayerPrefs.DeleteAll();
 		Load();
 		Assert.Equal(new[] { "hippo31" }, Alive);
+		Assert.Equal("blackDialog+gameOver", Screen);
+
+		// Next after level 19 stores level 20, which has no goal either.
+		Play(20);
+		Assert.Equal("blackDialog+gameOver", Screen);
 	}
 }
