@@ -1,47 +1,7 @@
-using UnityEngine;
-using SWS;
-
 /// <summary>
 /// Level 5 lion, the first of three predators. It sets off along its spline 5 seconds after
 /// Start, dies on die 12 and ends the game when it reaches an animal.
 /// </summary>
-public class lion51Mov : MonoBehaviour {
-	
-	/// <summary>
-	/// Static, so Timer can read it; Start resets it for each scene load.
-	/// </summary>
-	public static int attacking;
-	private int level2;
-	
-	void Start () {
-		attacking = 0;
-		Invoke("en", 5f);
-	}
-	
-	void Update () {
-		
-		level2 = PlayerPrefs.GetInt("level2");
-		if(level2!=5)
-		{
-			Destroy(gameObject);
-		}
-		
-		if(AS_BulletHiter.die==12)
-		{
-			GetComponent<splineMove>().Stop();
-			animation.Play("death");
-			Destroy(gameObject,2.2f);
-		}
-	}
-	
-	public void en()
-	{
-		animation.Play("run");
-		GetComponent<splineMove>().enabled=true;
-	}
-	
-	void OnTriggerEnter (Collider other) {
-		animation.Play("bite");
-		attacking = 1;
-	}
+public class lion51Mov : PredatorMov<lion51Mov> {
+	public lion51Mov() : base(5, 5f, 12, "bite") {}
 }

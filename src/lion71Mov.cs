@@ -1,47 +1,7 @@
-using UnityEngine;
-using SWS;
-
 /// <summary>
 /// Level 7 lion, the third of three predators. It sets off along its spline 15 seconds after
 /// Start, dies on die 17 and ends the game when it reaches an animal.
 /// </summary>
-public class lion71Mov : MonoBehaviour {
-	
-	/// <summary>
-	/// Static, so Timer can read it; Start resets it for each scene load.
-	/// </summary>
-	public static int attacking;
-	private int level2;
-	
-	void Start () {
-		attacking = 0;
-		Invoke("en", 15f);
-	}
-	
-	void Update () {
-		
-		level2 = PlayerPrefs.GetInt("level2");
-		if(level2!=7)
-		{
-			Destroy(gameObject);
-		}
-		
-		if(AS_BulletHiter.die==17)
-		{
-			GetComponent<splineMove>().Stop();
-			animation.Play("death");
-			Destroy(gameObject,2.2f);
-		}
-	}
-	
-	public void en()
-	{
-		animation.Play("run");
-		GetComponent<splineMove>().enabled=true;
-	}
-	
-	void OnTriggerEnter (Collider other) {
-		animation.Play("bite");
-		attacking = 1;
-	}
+public class lion71Mov : PredatorMov<lion71Mov> {
+	public lion71Mov() : base(7, 15f, 17, "bite") {}
 }

@@ -1,47 +1,7 @@
-using UnityEngine;
-using SWS;
-
 /// <summary>
 /// Level 7 wolf, the first of three predators. It sets off along its spline 5 seconds after
 /// Start, dies on die 15 and ends the game when it reaches an animal.
 /// </summary>
-public class wolf71Mov : MonoBehaviour {
-	
-	/// <summary>
-	/// Static, so Timer can read it; Start resets it for each scene load.
-	/// </summary>
-	public static int attacking;
-	private int level2;
-	
-	void Start () {
-		attacking = 0;
-		Invoke("en", 5f);
-	}
-	
-	void Update () {
-		
-		level2 = PlayerPrefs.GetInt("level2");
-		if(level2!=7)
-		{
-			Destroy(gameObject);
-		}
-		
-		if(AS_BulletHiter.die==15)
-		{
-			GetComponent<splineMove>().Stop();
-			animation.Play("death");
-			Destroy(gameObject,2.2f);
-		}
-	}
-	
-	public void en()
-	{
-		animation.Play("run");
-		GetComponent<splineMove>().enabled=true;
-	}
-	
-	void OnTriggerEnter (Collider other) {
-		animation.Play("standBite");
-		attacking = 1;
-	}
+public class wolf71Mov : PredatorMov<wolf71Mov> {
+	public wolf71Mov() : base(7, 5f, 15, "standBite") {}
 }
