@@ -9,7 +9,7 @@ using Xunit;
 
 /// <summary>
 /// Scene 2 as the example builds it, driven frame by frame at 60 frames a second as a player
-/// meets it: one test for each job, then the rules that the jobs rest on.
+/// meets it.
 /// </summary>
 public class GameTests
 {
